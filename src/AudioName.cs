@@ -1,0 +1,51 @@
+/// <summary>
+/// Values follow declaration order, so inserting or reordering names shifts the numbers of later
+/// ones.
+/// </summary>
+public enum AudioName{
+	button,
+	ButtonClickback,
+		charge,
+		current,
+		destroy,
+		eatexp,
+		eatbigexp,
+		game,
+		getgems,
+		gethealth,
+		go,
+		levelup,
+		missileShot,
+		move,
+		searching,
+		second,
+		shellReady,
+		shellShot,
+		shield,
+		shot,
+		shotgunShot,
+		skinbutton,
+		speedUp,
+		xuliFire,
+		smallExplosion,
+		mainmenu,
+		kill1,
+		kill2,
+		kill3,
+		kill4,
+		kill5,
+		kill6,
+		kill7,
+		kill8,
+		/// <summary>
+		/// Separate from current because C# names are case-sensitive.
+		/// </summary>
+		Current,
+		popup,
+		comeout,
+		coinsget,
+		open,
+		Settlementout,
+		fly,
+		demo,
+}

@@ -1,0 +1,9 @@
+using GameAnalyticsSDK;
+
+public class GameAnalysticCtrl
+{
+    public void GA_SetBt(string name)
+    {
+        GameAnalytics.NewDesignEvent("SetBt:" + name);
+    }
+}

@@ -1,0 +1,4 @@
+public class PlaceId
+{
+    public const int GameSetInterAd = 1;
+}

@@ -1,0 +1,5 @@
+public enum VFXEnum{
+	low,
+	medium,
+	high,
+}

@@ -6,8 +6,10 @@ public class TjTools
 {
     public void AddEventTrigger(Transform insObject, EventTriggerType eventType, UnityAction<BaseEventData> myFunction)
     {
-        EventTrigger trigger = insObject.GetComponent<EventTrigger>() ?? insObject.gameObject.AddComponent<EventTrigger>();
-        EventTrigger.Entry entry = new EventTrigger.Entry { eventID = eventType };
+        EventTrigger trigger = insObject.GetComponent<EventTrigger>();
+        if (trigger == null)
+            trigger = insObject.gameObject.AddComponent<EventTrigger>();
+        var entry = new EventTrigger.Entry { eventID = eventType };
         entry.callback.AddListener(myFunction);
         trigger.triggers.Add(entry);
     }

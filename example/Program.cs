@@ -17,7 +17,7 @@ public class Scene
     SettingsCtrl s => Settings;
     public CanvasGroup Panel = Hidden("SettingsPanel"), Language = Hidden("LanguagePanel");
 
-    // Both panels start hidden; each public field of SettingsCtrl gets an object of its own.
+    // Both panels start hidden; each public field of SettingsCtrl gets its own object.
     public static Scene Start()
     {
         Engine.NewScene();

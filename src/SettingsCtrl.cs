@@ -218,8 +218,8 @@ public class SettingsCtrl : MonoBehaviour
     public void SaveInfoText(string text)
     {
         SaveInfo.text = text;
-        // Clears the message after 5 seconds. Each call schedules its own clear, so an earlier
-        // timer can blank a newer message.
+        // Clears the message 5 seconds after the latest call.
+        CancelInvoke("RestoreText");
         Invoke("RestoreText", 5);
     }
     public void RestoreText()

@@ -1,4 +1,4 @@
-// Stand-in for DOTween: what the scripts call. A fade ends at once; scale isn't drawn, so not kept.
+// Stand-in for DOTween: what the scripts call. A fade ends at once; scale isn't kept.
 using UnityEngine;
 
 namespace DG.Tweening

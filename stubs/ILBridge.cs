@@ -1,4 +1,4 @@
-// Stand-in for the Android ad bridge (Java class org.roid.sharp.ILBridge): logs and keeps calls.
+// Stand-in for the Android ad bridge (org.roid.sharp.ILBridge): logs and keeps calls.
 using System;
 using System.Collections.Generic;
 

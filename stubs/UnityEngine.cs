@@ -61,6 +61,7 @@ namespace UnityEngine
         internal bool started;
         List<(float due, string method)> invokes = new();
         public void Invoke(string methodName, float time) => invokes.Add((Engine.time + time, methodName));
+        public void CancelInvoke(string methodName) => invokes.RemoveAll(i => i.method == methodName);
         internal void RunDueInvokes()
         {
             foreach (var i in invokes.Where(i => i.due <= Engine.time).ToArray()) { invokes.Remove(i); Send(i.method); }

@@ -20,7 +20,7 @@ public class GameTests
         return scene.State();
     }
 
-    // Each control shows its setting, and a new start loads it with Save and Reset hidden (J1 to J5).
+    // Each control shows its setting, and a new start loads it with Save and Reset hidden.
     [Theory]
     [InlineData("sfx 0.6", "sfx 0.6 volume 0.6 |")]
     [InlineData("sfx 0", "sfx 0 volume 0 |")]
@@ -38,7 +38,7 @@ public class GameTests
         Assert.False(scene.Settings.SaveBTN.gameObject.activeSelf || scene.Settings.ResdataBTN.gameObject.activeSelf);
     }
 
-    // Analytics events and ad requests (J2, J5 to J8).
+    // Analytics events and ad requests.
     [Theory]
     [InlineData("sfx 0.5 sfx 0", "SetBt:Sound GameFlow:x SetBt:Sound")]
     [InlineData("left off left on left off", "SetBt:Controlmode")]
@@ -51,7 +51,7 @@ public class GameTests
         Assert.Equal(events, string.Join(" ", GameAnalytics.Events.Concat(ILBridge.Calls)));
     }
 
-    // Panels shown and hidden (J7 to J10).
+    // Panels shown and hidden.
     [Theory]
     [InlineData("open", "settings 1 interactable True")]
     [InlineData("language", "language 1")]

@@ -4,13 +4,13 @@ using UnityEngine.EventSystems;
 
 public class TjTools
 {
-    public void AddEventTrigger(Transform insObject, EventTriggerType eventType, UnityAction<BaseEventData> myFunction)
+    public void AddEventTrigger(Transform target, EventTriggerType eventType, UnityAction<BaseEventData> callback)
     {
-        EventTrigger trigger = insObject.GetComponent<EventTrigger>();
+        EventTrigger trigger = target.GetComponent<EventTrigger>();
         if (trigger == null)
-            trigger = insObject.gameObject.AddComponent<EventTrigger>();
+            trigger = target.gameObject.AddComponent<EventTrigger>();
         var entry = new EventTrigger.Entry { eventID = eventType };
-        entry.callback.AddListener(myFunction);
+        entry.callback.AddListener(callback);
         trigger.triggers.Add(entry);
     }
 }

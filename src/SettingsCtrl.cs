@@ -43,15 +43,15 @@ public class SettingsCtrl : MonoBehaviour
 
     void Start()
     {
-        Singleton<TjTools>.Instance.AddEventTrigger(SFXSlider.transform, EventTriggerType.PointerUp, date =>
+        Singleton<TjTools>.Instance.AddEventTrigger(SFXSlider.transform, EventTriggerType.PointerUp, data =>
        {
            Singleton<GameAnalysticCtrl>.Instance.GA_SetBt("Sound");
        });
-        Singleton<TjTools>.Instance.AddEventTrigger(VFXSlider.transform, EventTriggerType.PointerUp, date =>
+        Singleton<TjTools>.Instance.AddEventTrigger(VFXSlider.transform, EventTriggerType.PointerUp, data =>
         {
             Singleton<GameAnalysticCtrl>.Instance.GA_SetBt("Effects");
         });
-        Singleton<TjTools>.Instance.AddEventTrigger(shadowSlider.transform, EventTriggerType.PointerUp, date =>
+        Singleton<TjTools>.Instance.AddEventTrigger(shadowSlider.transform, EventTriggerType.PointerUp, data =>
         {
             Singleton<GameAnalysticCtrl>.Instance.GA_SetBt("Shadow");
         });

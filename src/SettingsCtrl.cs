@@ -31,7 +31,7 @@ public class SettingsCtrl : MonoBehaviour
     /// Shared scratch for the snapped position of both the effects and the shadow slider; each
     /// listener and load step sets it before reading it.
     /// </summary>
-    float value;
+    float snappedValue;
 
     VFXEnum vfxEnum;
     TankMeshShadowEnum tankMeshEnum;
@@ -89,81 +89,81 @@ public class SettingsCtrl : MonoBehaviour
             // 0.5 (medium), anything higher becomes 1 (high). For example, 0.4 snaps to 0.5.
             if (value >= 0 && value < 0.333f)
             {
-                this.value = 0;
+                snappedValue = 0;
                 VFXImage.sprite = VFXlow;
                 vfxEnum = VFXEnum.low;
             }
             else if (value >= 0.333f && value < 0.666f)
             {
-                this.value = 0.5f;
+                snappedValue = 0.5f;
                 VFXImage.sprite = VFXmid;
                 vfxEnum = VFXEnum.medium;
             }
             else if (value >= 0.666f)
             {
-                this.value = 1;
+                snappedValue = 1;
                 VFXImage.sprite = VFXhight;
                 vfxEnum = VFXEnum.high;
             }
             GlobalPersistanceData.setVFXType(vfxEnum);
             // Writing the snapped value fires this listener again with an exact step, which passes
             // this check, so the recursion stops after one pass.
-            if (this.value != value)
+            if (snappedValue != value)
             {
-                VFXSlider.value = this.value;
+                VFXSlider.value = snappedValue;
             }
         });
 
         // If the saved type matches none of the three branches, the slider gets whatever
-        // this.value held before.
+        // snappedValue held before.
         if (GlobalPersistanceData.Instance.VFXType.Value == VFXEnum.high)
         {
             VFXImage.sprite = VFXhight;
-            this.value = 1;
+            snappedValue = 1;
         }
         else if (GlobalPersistanceData.Instance.VFXType.Value == VFXEnum.medium)
         {
             VFXImage.sprite = VFXmid;
-            this.value = 0.5f;
+            snappedValue = 0.5f;
         }
         else if (GlobalPersistanceData.Instance.VFXType.Value == VFXEnum.low)
         {
             VFXImage.sprite = VFXlow;
-            this.value = 0;
+            snappedValue = 0;
         }
-        VFXSlider.value = this.value;
+        VFXSlider.value = snappedValue;
         shadowSlider.onValueChanged.AddListener((value) =>
         {
             // Two steps only: below 0.5 snaps to 0 (low), otherwise to 1 (high).
             if (value < 0.5f)
             {
-                this.value = 0;
+                snappedValue = 0;
                 shadowImage.sprite = shadowlow;
                 tankMeshEnum = TankMeshShadowEnum.low;
             }
             else if (value >= 0.5f)
             {
-                this.value = 1;
+                snappedValue = 1;
                 shadowImage.sprite = shadowhight;
                 tankMeshEnum = TankMeshShadowEnum.high;
             }
             GlobalPersistanceData.setTankMeshShow(tankMeshEnum);
-            if (this.value != value)
+            if (snappedValue != value)
             {
-                shadowSlider.value = this.value;
+                shadowSlider.value = snappedValue;
             }
         });
         if (GlobalPersistanceData.Instance.TankMeshShow.Value == TankMeshShadowEnum.high)
         {
             shadowImage.sprite = shadowhight;
-            this.value = 1;
+            snappedValue = 1;
         }
         else if (GlobalPersistanceData.Instance.TankMeshShow.Value == TankMeshShadowEnum.low)
         {
             shadowImage.sprite = shadowlow;
-            this.value = 0;
+            snappedValue = 0;
         }
-        shadowSlider.value = this.value;
+        shadowSlider.value = snappedValue;
         // Setting isOn runs the toggle listener when the value changes; the alpha block below also
         // covers the case where it does not.
         LeftHandedToggle.isOn = GlobalPersistanceData.Instance.UseLeftHanded;
